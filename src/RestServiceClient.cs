@@ -22,7 +22,7 @@ namespace BrariZo.Storefront.AutoRestClients
         /// </summary>
         protected RestServiceClient(Uri baseUri, ServiceClientCredentials credentials)
         {
-            BaseUri = baseUri ?? throw new ArgumentNullException(nameof(baseUri));
+            BaseUri = baseUri;
             Credentials = credentials;
         }
 
@@ -83,7 +83,6 @@ namespace BrariZo.Storefront.AutoRestClients
             }
             if (Credentials != null)
             {
-                cancellationToken.ThrowIfCancellationRequested();
                 await Credentials.ProcessHttpRequestAsync(request, cancellationToken).ConfigureAwait(false);
             }
             var response = await HttpClient.SendAsync(request, cancellationToken).ConfigureAwait(false);

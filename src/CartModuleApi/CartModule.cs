@@ -17,7 +17,7 @@ namespace BrariZo.Storefront.AutoRestClients.CartModuleApi
         /// <summary>Makes the group for its client.</summary>
         public CartModule(CartModuleApiClient client)
         {
-            Client = client ?? throw new ArgumentNullException(nameof(client));
+            Client = client;
         }
 
         /// <summary>The client that sends the operations.</summary>

@@ -16,7 +16,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
         /// <summary>Makes the group for its client.</summary>
         public CatalogModuleCatalogs(CatalogModuleApiClient client)
         {
-            Client = client ?? throw new ArgumentNullException(nameof(client));
+            Client = client;
         }
 
         /// <summary>The client that sends the operations.</summary>

@@ -1,6 +1,5 @@
 namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
 {
-    using System;
     using System.Collections.Generic;
     using System.Net.Http;
     using System.Threading;
@@ -16,7 +15,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
         /// <summary>Makes the group for its client.</summary>
         public CatalogModuleListEntry(CatalogModuleApiClient client)
         {
-            Client = client ?? throw new ArgumentNullException(nameof(client));
+            Client = client;
         }
 
         /// <summary>The client that sends the operations.</summary>

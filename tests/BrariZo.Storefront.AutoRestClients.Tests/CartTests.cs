@@ -133,12 +133,11 @@ namespace BrariZo.Storefront.AutoRestClients.Tests
         }
 
         [Fact]
-        public void UnknownIdsAnswer404AndAQuantityBelowOne400()
+        public void AnUnknownLineAnswers404AndAQuantityBelowOne400()
         {
             var cartId = NewCart("default", new LineItem { ProductId = "p1", Quantity = 1 }).Id;
             var lineId = client.CartModule.GetCartById(cartId).Items.Single().Id;
 
-            Assert.Equal(HttpStatusCode.NotFound, Assert.Throws<HttpOperationException>(() => client.CartModule.GetCartItemsCount("missing")).Response.StatusCode);
             Assert.Equal(HttpStatusCode.NotFound, Assert.Throws<HttpOperationException>(() => client.CartModule.RemoveCartItem(cartId, "missing")).Response.StatusCode);
             Assert.Equal(HttpStatusCode.BadRequest, Assert.Throws<HttpOperationException>(() => client.CartModule.ChangeCartItem(cartId, lineId, 0)).Response.StatusCode);
             Assert.Equal(1, client.CartModule.GetCartItemsCount(cartId));

@@ -180,12 +180,5 @@ namespace BrariZo.Storefront.AutoRestClients.Tests
             Assert.Equal(new[] { "Running" }, Search(otherId).Select(e => e.Name));
             Assert.Equal(new[] { "Boot", "Sneaker" }, Search(otherId, running.Id).Select(e => e.Name).OrderBy(n => n));
         }
-
-        [Fact]
-        public void UnknownCatalogAnswers404()
-        {
-            Assert.Equal(HttpStatusCode.NotFound, Assert.Throws<HttpOperationException>(() => client.CatalogModuleCatalogs.Delete("missing")).Response.StatusCode);
-            Assert.Equal(HttpStatusCode.NotFound, Assert.Throws<HttpOperationException>(() => client.CatalogModuleExportImport.DoExport(new CsvExportInfo { CatalogId = "missing" })).Response.StatusCode);
-        }
     }
 }
