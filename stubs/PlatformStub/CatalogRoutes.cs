@@ -125,9 +125,11 @@ namespace BrariZo.Storefront.PlatformStub
             }
         }
 
+        private static string[] Header(string[] lines, string delimiter) => lines.Length == 0 ? new string[0] : lines[0].Split(delimiter);
+
         private static CsvProductMappingConfiguration Mapping(string[] lines, string delimiter)
         {
-            var columns = lines.Length == 0 ? new string[0] : lines[0].Split(delimiter);
+            var columns = Header(lines, delimiter);
             return new CsvProductMappingConfiguration
             {
                 Delimiter = delimiter,
@@ -141,7 +143,7 @@ namespace BrariZo.Storefront.PlatformStub
             var catalog = Catalog(importInfo.CatalogId);
             var lines = ReadLines(importInfo.FileUrl);
             var configuration = importInfo.Configuration ?? Mapping(lines, ",");
-            var header = lines.Length == 0 ? new string[0] : lines[0].Split(configuration.Delimiter);
+            var header = Header(lines, configuration.Delimiter);
             var errors = new List<string>();
             var rows = lines.Skip(1).Where(l => l.Trim().Length > 0).ToList();
             for (var row = 0; row < rows.Count; row++)
