@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Rest;
 using Newtonsoft.Json;
+using BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models;
 
 namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
 {
@@ -20,7 +21,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='operations'>
             /// The operations group for this extension method.
             /// </param>
-            public static System.Collections.Generic.IList<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog> GetCatalogs(this ICatalogModuleCatalogs operations)
+            public static IList<Catalog> GetCatalogs(this ICatalogModuleCatalogs operations)
             {
                 // Runs the async call on the thread pool (TaskScheduler.Default) so that blocking
                 // on it here does not deadlock when the caller holds an ASP.NET request context.
@@ -43,7 +44,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task<System.Collections.Generic.IList<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog>> GetCatalogsAsync(this ICatalogModuleCatalogs operations, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task<IList<Catalog>> GetCatalogsAsync(this ICatalogModuleCatalogs operations, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // Passing null sends no custom headers. ConfigureAwait(false) resumes off the
                 // caller's context, which the waiting wrapper relies on to avoid blocking its own
@@ -69,7 +70,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='catalog'>
             /// Updated catalog
             /// </param>
-            public static void Update(this ICatalogModuleCatalogs operations, BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog catalog)
+            public static void Update(this ICatalogModuleCatalogs operations, Catalog catalog)
             {
                 // Same thread pool pattern as GetCatalogs. The catalog is captured by the lambda,
                 // so changes made to it before the task runs are what get sent.
@@ -91,7 +92,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task UpdateAsync(this ICatalogModuleCatalogs operations, BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog catalog, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task UpdateAsync(this ICatalogModuleCatalogs operations, Catalog catalog, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // No result is returned. A failed request surfaces only as an exception from the
                 // awaited call, so callers must not treat a normal return as anything beyond "no
@@ -108,7 +109,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='operations'>
             /// The operations group for this extension method.
             /// </param>
-            public static BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog Create(this ICatalogModuleCatalogs operations, BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog catalog)
+            public static Catalog Create(this ICatalogModuleCatalogs operations, Catalog catalog)
             {
                 // Same thread pool pattern as GetCatalogs. The catalog returned is the server's
                 // copy, which can differ from the one passed in.
@@ -127,7 +128,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog> CreateAsync(this ICatalogModuleCatalogs operations, BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog catalog, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task<Catalog> CreateAsync(this ICatalogModuleCatalogs operations, Catalog catalog, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // No custom headers are sent. The server's response body replaces the input, so
                 // callers should use the returned catalog rather than the argument.
@@ -149,7 +150,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='id'>
             /// Catalog ID
             /// </param>
-            public static BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog Get(this ICatalogModuleCatalogs operations, string id)
+            public static Catalog Get(this ICatalogModuleCatalogs operations, string id)
             {
                 // Same thread pool pattern as GetCatalogs. The id is captured by the lambda and is
                 // not checked here.
@@ -171,7 +172,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog> GetAsync(this ICatalogModuleCatalogs operations, string id, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task<Catalog> GetAsync(this ICatalogModuleCatalogs operations, string id, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // The id is passed through unchanged. Any validation of null or empty values
                 // happens in GetWithHttpMessagesAsync or on the server.
@@ -215,7 +216,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task DeleteAsync(this ICatalogModuleCatalogs operations, string id, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task DeleteAsync(this ICatalogModuleCatalogs operations, string id, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // The response is not kept. As with UpdateAsync, a failure shows up only as an
                 // exception.
@@ -231,7 +232,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='operations'>
             /// The operations group for this extension method.
             /// </param>
-            public static BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog GetNewCatalog(this ICatalogModuleCatalogs operations)
+            public static Catalog GetNewCatalog(this ICatalogModuleCatalogs operations)
             {
                 // Same thread pool pattern as GetCatalogs. The template comes from the server, so
                 // each call costs a round trip.
@@ -250,7 +251,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog> GetNewCatalogAsync(this ICatalogModuleCatalogs operations, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task<Catalog> GetNewCatalogAsync(this ICatalogModuleCatalogs operations, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // The returned catalog is a template to fill in and pass to Create. Fetching it
                 // does not store anything.
@@ -269,7 +270,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='operations'>
             /// The operations group for this extension method.
             /// </param>
-            public static BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog GetNewVirtualCatalog(this ICatalogModuleCatalogs operations)
+            public static Catalog GetNewVirtualCatalog(this ICatalogModuleCatalogs operations)
             {
                 // Same thread pool pattern as GetCatalogs, for the virtual catalog template.
                 return Task.Factory.StartNew(s => ((ICatalogModuleCatalogs)s).GetNewVirtualCatalogAsync(), operations, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default).Unwrap().GetAwaiter().GetResult();
@@ -287,7 +288,7 @@ namespace BrariZo.Storefront.AutoRestClients.CatalogModuleApi
             /// <param name='cancellationToken'>
             /// The cancellation token.
             /// </param>
-            public static async System.Threading.Tasks.Task<BrariZo.Storefront.AutoRestClients.CatalogModuleApi.Models.Catalog> GetNewVirtualCatalogAsync(this ICatalogModuleCatalogs operations, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+            public static async Task<Catalog> GetNewVirtualCatalogAsync(this ICatalogModuleCatalogs operations, CancellationToken cancellationToken = default(CancellationToken))
             {
                 // Works like GetNewCatalogAsync, except the server returns a template for a
                 // virtual catalog.
