@@ -42,7 +42,7 @@ namespace BrariZo.Storefront.AutoRestClients.PlatformModuleApi
         /// <param name='cancellationToken'>
         /// The cancellation token.
         /// </param>
-        public static async System.Threading.Tasks.Task<UserProfile> GetCurrentUserProfileAsync(this IProfiles operations, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task<UserProfile> GetCurrentUserProfileAsync(this IProfiles operations, CancellationToken cancellationToken = default(CancellationToken))
         {
             // ConfigureAwait(false) keeps the continuation off the caller's context, which the
             // blocking wrapper depends on. Null passes no custom headers.
@@ -76,7 +76,7 @@ namespace BrariZo.Storefront.AutoRestClients.PlatformModuleApi
         /// <param name='cancellationToken'>
         /// The cancellation token.
         /// </param>
-        public static async System.Threading.Tasks.Task UpdateCurrentUserProfileAsync(this IProfiles operations, UserProfile userProfile, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task UpdateCurrentUserProfileAsync(this IProfiles operations, UserProfile userProfile, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Null passes no custom headers. Any failure surfaces as an exception from the awaited
             // call, since nothing is returned.

@@ -41,7 +41,7 @@ namespace BrariZo.Storefront.AutoRestClients.PlatformModuleApi
         /// <param name='cancellationToken'>
         /// The cancellation token.
         /// </param>
-        public static async System.Threading.Tasks.Task<PushNotificationSearchResult> SearchAsync(this IPushNotificationOperations operations, PushNotificationSearchCriteria criteria, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task<PushNotificationSearchResult> SearchAsync(this IPushNotificationOperations operations, PushNotificationSearchCriteria criteria, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Null passes no custom headers. ConfigureAwait(false) avoids resuming on the caller's
             // context, which the blocking Search wrapper relies on to avoid deadlock.
@@ -75,7 +75,7 @@ namespace BrariZo.Storefront.AutoRestClients.PlatformModuleApi
         /// <param name='cancellationToken'>
         /// The cancellation token.
         /// </param>
-        public static async System.Threading.Tasks.Task<PushNotificationSearchResult> MarkAllAsReadAsync(this IPushNotificationOperations operations, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task<PushNotificationSearchResult> MarkAllAsReadAsync(this IPushNotificationOperations operations, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Takes no criteria, so it applies to all of the current user's notifications. Null
             // passes no custom headers.
